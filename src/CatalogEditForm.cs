@@ -862,7 +862,7 @@ namespace ZalleVo
             {
                 foreach (DataGridViewCell cell in this.dataGridObjectView.SelectedCells)
                 {
-                    if ((cell.EditType.Name == "DataGridViewTextBoxEditingControl") && !cell.ReadOnly)
+                    if ((cell.EditType == typeof(DataGridViewTextBoxEditingControl)) && !cell.ReadOnly)
                     {
                         cell.Value = "";
                     }

@@ -4,6 +4,7 @@ namespace ZalleVo.Tests
 {
     using System;
     using System.IO;
+    using System.Reflection;
     using System.Text;
     using System.Windows.Forms;
     using Xunit;
@@ -72,6 +73,22 @@ namespace ZalleVo.Tests
                 Assert.Equal(1, grid.Rows.Count);
                 Assert.Equal("a.exe", grid["FileName", 0].Value);
                 Assert.Equal("Release", form.Text);
+            }
+        }
+
+        [Fact]
+        public void DeleteKeyClearsSelectedTextCellsAndLeavesCheckBoxes()
+        {
+            this.Module("a.exe");
+            using (CatalogEditForm form = this.Open(Entry("a.exe", "")))
+            {
+                DataGridView grid = Grid(form);
+                grid.ClearSelection();
+                grid["ModuleNameDisp", 0].Selected = true;
+                grid["ModuleName", 0].Selected = true;
+                typeof(DataGridView).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { new KeyEventArgs(Keys.Delete) });
+                Assert.Equal("", grid["ModuleName", 0].Value);
+                Assert.Equal(true, grid["ModuleNameDisp", 0].Value);
             }
         }
     }
