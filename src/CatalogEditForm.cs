@@ -779,8 +779,17 @@ namespace ZalleVo
         {
         }
 
+        /// <summary>
+        /// Puts the last-write time of the module file of each row that has a selected cell into
+        /// its Date cell. The date is shown only; it is not written to the catalog.
+        /// </summary>
         private void GetTimeMenuItem_Click(object sender, EventArgs e)
         {
+            foreach (DataGridViewCell cell in this.dataGridObjectView.SelectedCells)
+            {
+                string strFilePath = Path.Combine(this.m_strObjectFolder, this.dataGridObjectView["FileName", cell.RowIndex].Value.ToString());
+                this.dataGridObjectView["Date", cell.RowIndex].Value = File.GetLastWriteTime(strFilePath).ToString();
+            }
         }
 
         /// <summary>

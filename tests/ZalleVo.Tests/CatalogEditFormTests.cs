@@ -91,5 +91,21 @@ namespace ZalleVo.Tests
                 Assert.Equal(true, grid["ModuleNameDisp", 0].Value);
             }
         }
+
+        [Fact]
+        public void GetTimeFillsTheDateOfSelectedRowsFromTheModuleFile()
+        {
+            File.SetLastWriteTime(this.Module("a.exe"), new DateTime(2020, 1, 2, 3, 4, 5));
+            this.Module("b.exe");
+            using (CatalogEditForm form = this.Open(Entry("a.exe", ""), Entry("b.exe", "")))
+            {
+                DataGridView grid = Grid(form);
+                grid.ClearSelection();
+                grid["Version", 0].Selected = true;
+                grid.Columns["Date"].ContextMenuStrip.Items["GetTimeMenuItem"].PerformClick();
+                Assert.Equal(new DateTime(2020, 1, 2, 3, 4, 5).ToString(), grid["Date", 0].Value);
+                Assert.Null(grid["Date", 1].Value);
+            }
+        }
     }
 }
