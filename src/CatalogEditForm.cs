@@ -128,10 +128,11 @@ namespace ZalleVo
             try
             {
                 ModuleIdentities type = new ModuleIdentities();
-                XmlReader input = XmlReader.Create(strCatalogFilePath);
-                XmlSerializer serializer = new XmlSerializer(typeof(ModuleIdentities));
-                type = (ModuleIdentities)serializer.Deserialize(input);
-                input.Close();
+                using (XmlReader input = XmlReader.Create(strCatalogFilePath))
+                {
+                    XmlSerializer serializer = new XmlSerializer(typeof(ModuleIdentities));
+                    type = (ModuleIdentities)serializer.Deserialize(input);
+                }
                 return type.identities.version.ToString();
             }
             catch
@@ -145,10 +146,11 @@ namespace ZalleVo
             try
             {
                 ModuleIdentities type = new ModuleIdentities();
-                XmlReader input = XmlReader.Create(strCatalogFilePath);
-                XmlSerializer serializer = new XmlSerializer(typeof(ModuleIdentities));
-                type = (ModuleIdentities)serializer.Deserialize(input);
-                input.Close();
+                using (XmlReader input = XmlReader.Create(strCatalogFilePath))
+                {
+                    XmlSerializer serializer = new XmlSerializer(typeof(ModuleIdentities));
+                    type = (ModuleIdentities)serializer.Deserialize(input);
+                }
                 return type.identities.title.ToString();
             }
             catch
@@ -162,10 +164,11 @@ namespace ZalleVo
             try
             {
                 ModuleIdentities type = new ModuleIdentities();
-                XmlReader input = XmlReader.Create(strCatalogFilePath);
-                XmlSerializer serializer = new XmlSerializer(typeof(ModuleIdentities));
-                type = (ModuleIdentities)serializer.Deserialize(input);
-                input.Close();
+                using (XmlReader input = XmlReader.Create(strCatalogFilePath))
+                {
+                    XmlSerializer serializer = new XmlSerializer(typeof(ModuleIdentities));
+                    type = (ModuleIdentities)serializer.Deserialize(input);
+                }
                 return type.identities.savepath.ToString();
             }
             catch
@@ -364,10 +367,11 @@ namespace ZalleVo
                 settings.Encoding = Encoding.GetEncoding("shift_jis");
                 settings.Indent = true;
                 settings.IndentChars = "\t";
-                XmlWriter writer = XmlWriter.Create(this.m_strCatalogFile, settings);
-                XmlSerializer serializer = new XmlSerializer(typeof(ModuleIdentities));
-                serializer.Serialize(writer, o);
-                writer.Close();
+                using (XmlWriter writer = XmlWriter.Create(this.m_strCatalogFile, settings))
+                {
+                    XmlSerializer serializer = new XmlSerializer(typeof(ModuleIdentities));
+                    serializer.Serialize(writer, o);
+                }
             }
             catch
             {
@@ -424,10 +428,11 @@ namespace ZalleVo
             if (File.Exists(this.m_strCatalogFile))
             {
                 ModuleIdentities type = new ModuleIdentities();
-                XmlReader input = XmlReader.Create(this.m_strCatalogFile);
-                XmlSerializer serializer = new XmlSerializer(typeof(ModuleIdentities));
-                type = (ModuleIdentities)serializer.Deserialize(input);
-                input.Close();
+                using (XmlReader input = XmlReader.Create(this.m_strCatalogFile))
+                {
+                    XmlSerializer serializer = new XmlSerializer(typeof(ModuleIdentities));
+                    type = (ModuleIdentities)serializer.Deserialize(input);
+                }
                 if (type.release != null)
                 {
                     foreach (ModuleIdentitiesList list in type.release)
@@ -1034,15 +1039,17 @@ namespace ZalleVo
         /// </summary>
         private void AddModule_Click(object sender, EventArgs e)
         {
-            OpenFileDialog dialog = new OpenFileDialog();
-            if (Directory.Exists(this.m_strObjectFolder))
+            using (OpenFileDialog dialog = new OpenFileDialog())
             {
-                dialog.InitialDirectory = this.m_strObjectFolder;
-            }
-            dialog.Multiselect = true;
-            if (dialog.ShowDialog() == DialogResult.OK)
-            {
-                this.insertModules(dialog.FileNames);
+                if (Directory.Exists(this.m_strObjectFolder))
+                {
+                    dialog.InitialDirectory = this.m_strObjectFolder;
+                }
+                dialog.Multiselect = true;
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    this.insertModules(dialog.FileNames);
+                }
             }
         }
 
