@@ -20,13 +20,26 @@ namespace ZalleVo
 
         private void btnSelectCatalog_Click(object sender, EventArgs e)
         {
-            OpenFileDialog dialog = new OpenFileDialog();
-            dialog.Filter = ZalleVo.Properties.Resources.CatalogFile + "|" + ZalleVo.Properties.Resources.AllFiles;
-            if (dialog.ShowDialog() == DialogResult.OK)
+            using (OpenFileDialog dialog = new OpenFileDialog())
             {
-                CatalogEditForm form = new CatalogEditForm();
-                form.CatalogFile = dialog.FileName;
-                form.ShowDialog(this);
+                dialog.Filter = ZalleVo.Properties.Resources.CatalogFile + "|" + ZalleVo.Properties.Resources.AllFiles;
+                if (dialog.ShowDialog() == DialogResult.OK)
+                {
+                    using (CatalogEditForm form = new CatalogEditForm())
+                    {
+                        // The editor throws on a catalog it can't read; it isn't opened then.
+                        try
+                        {
+                            form.CatalogFile = dialog.FileName;
+                        }
+                        catch
+                        {
+                            MessageBox.Show(this, ZalleVo.Properties.Resources.InCorrectCatalog, ZalleVo.Properties.Resources.Error, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            return;
+                        }
+                        form.ShowDialog(this);
+                    }
+                }
             }
         }
 
