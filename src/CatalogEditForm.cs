@@ -233,7 +233,7 @@ namespace ZalleVo
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
-            foreach (DataGridViewRow row in (IEnumerable)this.dataGridObjectView.Rows)
+            foreach (DataGridViewRow row in this.dataGridObjectView.Rows)
             {
                 this.RowDataCheck(row.Index);
             }
@@ -249,7 +249,7 @@ namespace ZalleVo
             o.identities.version = this.m_strVersion;
             o.identities.date = strTime;
             ArrayList list = new ArrayList();
-            foreach (DataGridViewRow row in (IEnumerable)this.dataGridObjectView.Rows)
+            foreach (DataGridViewRow row in this.dataGridObjectView.Rows)
             {
                 ModuleIdentitiesList item = new ModuleIdentitiesList();
                 item.title = new ModuleIdentitiesListTitle();
@@ -555,7 +555,7 @@ namespace ZalleVo
         private bool IsIncludedList(string strFileName)
         {
             bool flag = false;
-            foreach (DataGridViewRow row in (IEnumerable)this.dataGridObjectView.Rows)
+            foreach (DataGridViewRow row in this.dataGridObjectView.Rows)
             {
                 if (strFileName.ToUpper() == row.Cells["FileName"].Value.ToString().ToUpper())
                 {
@@ -575,7 +575,7 @@ namespace ZalleVo
             this.dataGridObjectView.ClearSelection();
             foreach (string str in strFilePaths)
             {
-                foreach (DataGridViewRow row in (IEnumerable)this.dataGridObjectView.Rows)
+                foreach (DataGridViewRow row in this.dataGridObjectView.Rows)
                 {
                     if (Path.GetFileName(str).ToUpper() == row.Cells["FileName"].Value.ToString().ToUpper())
                     {
@@ -845,7 +845,7 @@ namespace ZalleVo
         /// </summary>
         private void RecalcChecksum()
         {
-            foreach (DataGridViewRow row in (IEnumerable)this.dataGridObjectView.Rows)
+            foreach (DataGridViewRow row in this.dataGridObjectView.Rows)
             {
                 try
                 {
