@@ -127,7 +127,7 @@ namespace ZalleVo
         {
             try
             {
-                ModuleIdentities type = new ModuleIdentities();
+                ModuleIdentities type;
                 using (XmlReader input = XmlReader.Create(strCatalogFilePath))
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(ModuleIdentities));
@@ -145,7 +145,7 @@ namespace ZalleVo
         {
             try
             {
-                ModuleIdentities type = new ModuleIdentities();
+                ModuleIdentities type;
                 using (XmlReader input = XmlReader.Create(strCatalogFilePath))
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(ModuleIdentities));
@@ -163,7 +163,7 @@ namespace ZalleVo
         {
             try
             {
-                ModuleIdentities type = new ModuleIdentities();
+                ModuleIdentities type;
                 using (XmlReader input = XmlReader.Create(strCatalogFilePath))
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(ModuleIdentities));
@@ -241,7 +241,7 @@ namespace ZalleVo
             DateTime now = DateTime.Now;
             // Four-digit year, then two-digit month and day, each zero padded, giving an
             // eight-digit stamp with no separators.
-            string strTime = string.Format("{0,0:D4}{1,0:D2}{2,0:D2}", now.Year, now.Month, now.Day);
+            string strTime = string.Format("{0:D4}{1:D2}{2:D2}", now.Year, now.Month, now.Day);
             ModuleIdentities o = new ModuleIdentities();
             o.identities = new ModuleIdentitiesIdentities();
             o.identities.title = this.m_strTitle;
@@ -427,7 +427,7 @@ namespace ZalleVo
         {
             if (File.Exists(this.m_strCatalogFile))
             {
-                ModuleIdentities type = new ModuleIdentities();
+                ModuleIdentities type;
                 using (XmlReader input = XmlReader.Create(this.m_strCatalogFile))
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(ModuleIdentities));
@@ -706,7 +706,6 @@ namespace ZalleVo
             {
                 try
                 {
-                    this.GetAttributeReadonly(str);
                     string strReadOnly = "";
                     if (this.GetAttributeReadonly(str))
                     {
@@ -777,7 +776,6 @@ namespace ZalleVo
 
         private void dataGridObjectView_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            DataGridView view = (DataGridView)sender;
         }
 
         private void dataGridObjectView_CellValidated(object sender, DataGridViewCellEventArgs e)
@@ -830,9 +828,8 @@ namespace ZalleVo
 
         private string ByteArrayToString(byte[] arrInput)
         {
-            int index;
             StringBuilder builder = new StringBuilder(arrInput.Length);
-            for (index = 0; index < arrInput.Length; index++)
+            for (int index = 0; index < arrInput.Length; index++)
             {
                 builder.Append(arrInput[index].ToString("X2"));
             }
@@ -1135,7 +1132,7 @@ namespace ZalleVo
             this.dataGridObjectView.Font = null;
             this.dataGridObjectView.Name = "dataGridObjectView";
             this.dataGridObjectView.RowHeadersWidthSizeMode = DataGridViewRowHeadersWidthSizeMode.DisableResizing;
-            this.dataGridObjectView.RowTemplate.Height = 0x15;
+            this.dataGridObjectView.RowTemplate.Height = 21;
             this.dataGridObjectView.CellValidated += new DataGridViewCellEventHandler(this.dataGridObjectView_CellValidated);
             this.dataGridObjectView.RowPostPaint += new DataGridViewRowPostPaintEventHandler(this.dataGridObjectView_RowPostPaint);
             this.dataGridObjectView.CellFormatting += new DataGridViewCellFormattingEventHandler(this.dataGridObjectView_CellFormatting);
