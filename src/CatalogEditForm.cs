@@ -127,13 +127,13 @@ namespace ZalleVo
         {
             try
             {
-                ModuleIdentities type;
+                ModuleIdentities catalog;
                 using (XmlReader input = XmlReader.Create(strCatalogFilePath))
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(ModuleIdentities));
-                    type = (ModuleIdentities)serializer.Deserialize(input);
+                    catalog = (ModuleIdentities)serializer.Deserialize(input);
                 }
-                return type.identities.version.ToString();
+                return catalog.identities.version.ToString();
             }
             catch
             {
@@ -145,13 +145,13 @@ namespace ZalleVo
         {
             try
             {
-                ModuleIdentities type;
+                ModuleIdentities catalog;
                 using (XmlReader input = XmlReader.Create(strCatalogFilePath))
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(ModuleIdentities));
-                    type = (ModuleIdentities)serializer.Deserialize(input);
+                    catalog = (ModuleIdentities)serializer.Deserialize(input);
                 }
-                return type.identities.title.ToString();
+                return catalog.identities.title.ToString();
             }
             catch
             {
@@ -163,13 +163,13 @@ namespace ZalleVo
         {
             try
             {
-                ModuleIdentities type;
+                ModuleIdentities catalog;
                 using (XmlReader input = XmlReader.Create(strCatalogFilePath))
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(ModuleIdentities));
-                    type = (ModuleIdentities)serializer.Deserialize(input);
+                    catalog = (ModuleIdentities)serializer.Deserialize(input);
                 }
-                return type.identities.savepath.ToString();
+                return catalog.identities.savepath.ToString();
             }
             catch
             {
@@ -185,7 +185,7 @@ namespace ZalleVo
         private void RowDataCheck(int nRowIndex)
         {
             DataGridViewRow row = this.dataGridObjectView.Rows[nRowIndex];
-            bool flag = false;
+            bool bError = false;
             row.ErrorText = null;
             foreach (DataGridViewCell cell in row.Cells)
             {
@@ -196,17 +196,17 @@ namespace ZalleVo
             if ((row.Cells["ModuleName"].Value == null) || string.IsNullOrEmpty(row.Cells["ModuleName"].Value.ToString()))
             {
                 row.Cells["ModuleName"].ErrorText = ZalleVo.Properties.Resources.PlzInput;
-                flag = true;
+                bError = true;
             }
             if ((row.Cells["FileName"].Value == null) || string.IsNullOrEmpty(row.Cells["FileName"].Value.ToString()))
             {
                 row.Cells["FileName"].ErrorText = ZalleVo.Properties.Resources.PlzInput;
-                flag = true;
+                bError = true;
             }
             if ((row.Cells["Version"].Value == null) || string.IsNullOrEmpty(row.Cells["Version"].Value.ToString()))
             {
                 row.Cells["Version"].ErrorText = ZalleVo.Properties.Resources.PlzInput;
-                flag = true;
+                bError = true;
             }
             // Runs even when the empty check above already fired. An empty version fails the
             // three-part test too, so the last message set, the format one, is what the cell
@@ -214,14 +214,14 @@ namespace ZalleVo
             if ((row.Cells["Version"].Value != null) && !this.IsCheckVersionStruct(row.Cells["Version"].Value.ToString()))
             {
                 row.Cells["Version"].ErrorText = ZalleVo.Properties.Resources.MissFormat;
-                flag = true;
+                bError = true;
             }
             if ((row.Cells["DstHTPath"].Value == null) || string.IsNullOrEmpty(row.Cells["DstHTPath"].Value.ToString()))
             {
                 row.Cells["DstHTPath"].ErrorText = ZalleVo.Properties.Resources.HTInstallPath;
-                flag = true;
+                bError = true;
             }
-            if (flag)
+            if (bError)
             {
                 row.ErrorText = ZalleVo.Properties.Resources.MissMustInput;
             }
@@ -242,12 +242,12 @@ namespace ZalleVo
             // Four-digit year, then two-digit month and day, each zero padded, giving an
             // eight-digit stamp with no separators.
             string strTime = string.Format("{0:D4}{1:D2}{2:D2}", now.Year, now.Month, now.Day);
-            ModuleIdentities o = new ModuleIdentities();
-            o.identities = new ModuleIdentitiesIdentities();
-            o.identities.title = this.m_strTitle;
-            o.identities.savepath = this.m_strSavePath;
-            o.identities.version = this.m_strVersion;
-            o.identities.date = strTime;
+            ModuleIdentities catalog = new ModuleIdentities();
+            catalog.identities = new ModuleIdentitiesIdentities();
+            catalog.identities.title = this.m_strTitle;
+            catalog.identities.savepath = this.m_strSavePath;
+            catalog.identities.version = this.m_strVersion;
+            catalog.identities.date = strTime;
             ArrayList list = new ArrayList();
             foreach (DataGridViewRow row in this.dataGridObjectView.Rows)
             {
@@ -341,23 +341,23 @@ namespace ZalleVo
                 releaseArray[i].title = new ModuleIdentitiesListTitle();
                 releaseArray[i].module = new ModuleIdentitiesListModule();
             }
-            o.release = releaseArray;
+            catalog.release = releaseArray;
             for (int i = 0; i < list.Count; i++)
             {
-                o.release[i].title.Value = ((ModuleIdentitiesList)list[i]).title.Value;
-                o.release[i].title.disp = ((ModuleIdentitiesList)list[i]).title.disp;
-                o.release[i].module.Value = ((ModuleIdentitiesList)list[i]).module.Value;
-                o.release[i].module.attr = ((ModuleIdentitiesList)list[i]).module.attr;
-                o.release[i].version = ((ModuleIdentitiesList)list[i]).version;
-                o.release[i].comparison = ((ModuleIdentitiesList)list[i]).comparison;
-                o.release[i].type = ((ModuleIdentitiesList)list[i]).type;
-                o.release[i].destination = ((ModuleIdentitiesList)list[i]).destination;
-                o.release[i].copytowork = ((ModuleIdentitiesList)list[i]).copytowork;
-                o.release[i].execution = ((ModuleIdentitiesList)list[i]).execution;
-                o.release[i].parameter = ((ModuleIdentitiesList)list[i]).parameter;
-                o.release[i].deleted = ((ModuleIdentitiesList)list[i]).deleted;
-                o.release[i].reset = ((ModuleIdentitiesList)list[i]).reset;
-                o.release[i].checksum = ((ModuleIdentitiesList)list[i]).checksum;
+                catalog.release[i].title.Value = ((ModuleIdentitiesList)list[i]).title.Value;
+                catalog.release[i].title.disp = ((ModuleIdentitiesList)list[i]).title.disp;
+                catalog.release[i].module.Value = ((ModuleIdentitiesList)list[i]).module.Value;
+                catalog.release[i].module.attr = ((ModuleIdentitiesList)list[i]).module.attr;
+                catalog.release[i].version = ((ModuleIdentitiesList)list[i]).version;
+                catalog.release[i].comparison = ((ModuleIdentitiesList)list[i]).comparison;
+                catalog.release[i].type = ((ModuleIdentitiesList)list[i]).type;
+                catalog.release[i].destination = ((ModuleIdentitiesList)list[i]).destination;
+                catalog.release[i].copytowork = ((ModuleIdentitiesList)list[i]).copytowork;
+                catalog.release[i].execution = ((ModuleIdentitiesList)list[i]).execution;
+                catalog.release[i].parameter = ((ModuleIdentitiesList)list[i]).parameter;
+                catalog.release[i].deleted = ((ModuleIdentitiesList)list[i]).deleted;
+                catalog.release[i].reset = ((ModuleIdentitiesList)list[i]).reset;
+                catalog.release[i].checksum = ((ModuleIdentitiesList)list[i]).checksum;
             }
             try
             {
@@ -370,7 +370,7 @@ namespace ZalleVo
                 using (XmlWriter writer = XmlWriter.Create(this.m_strCatalogFile, settings))
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(ModuleIdentities));
-                    serializer.Serialize(writer, o);
+                    serializer.Serialize(writer, catalog);
                 }
             }
             catch
@@ -389,11 +389,11 @@ namespace ZalleVo
             {
                 return false;
             }
-            foreach (string str in strArray)
+            foreach (string strPart in strArray)
             {
                 try
                 {
-                    double.Parse(str);
+                    double.Parse(strPart);
                 }
                 catch
                 {
@@ -427,20 +427,20 @@ namespace ZalleVo
         {
             if (File.Exists(this.m_strCatalogFile))
             {
-                ModuleIdentities type;
+                ModuleIdentities catalog;
                 using (XmlReader input = XmlReader.Create(this.m_strCatalogFile))
                 {
                     XmlSerializer serializer = new XmlSerializer(typeof(ModuleIdentities));
-                    type = (ModuleIdentities)serializer.Deserialize(input);
+                    catalog = (ModuleIdentities)serializer.Deserialize(input);
                 }
-                if (type.release != null)
+                if (catalog.release != null)
                 {
-                    foreach (ModuleIdentitiesList list in type.release)
+                    foreach (ModuleIdentitiesList release in catalog.release)
                     {
-                        string str = Path.Combine(this.m_strObjectFolder, list.module.Value.ToString());
-                        if (File.Exists(str))
+                        string strModulePath = Path.Combine(this.m_strObjectFolder, release.module.Value.ToString());
+                        if (File.Exists(strModulePath))
                         {
-                            AddObjectList(list.title.Value, list.title.disp, list.module.Value, list.module.attr, list.version, list.comparison, list.type, list.destination, list.copytowork, list.execution, list.parameter, list.deleted, list.reset, list.checksum);
+                            AddObjectList(release.title.Value, release.title.disp, release.module.Value, release.module.attr, release.version, release.comparison, release.type, release.destination, release.copytowork, release.execution, release.parameter, release.deleted, release.reset, release.checksum);
                         }
                     }
                 }
@@ -554,16 +554,16 @@ namespace ZalleVo
         /// </summary>
         private bool IsIncludedList(string strFileName)
         {
-            bool flag = false;
+            bool bIncluded = false;
             foreach (DataGridViewRow row in this.dataGridObjectView.Rows)
             {
                 if (strFileName.ToUpper() == row.Cells["FileName"].Value.ToString().ToUpper())
                 {
-                    flag = true;
+                    bIncluded = true;
                     break;
                 }
             }
-            return flag;
+            return bIncluded;
         }
 
         /// <summary>
@@ -573,11 +573,11 @@ namespace ZalleVo
         private void SetFocusListRow(string[] strFilePaths)
         {
             this.dataGridObjectView.ClearSelection();
-            foreach (string str in strFilePaths)
+            foreach (string strFilePath in strFilePaths)
             {
                 foreach (DataGridViewRow row in this.dataGridObjectView.Rows)
                 {
-                    if (Path.GetFileName(str).ToUpper() == row.Cells["FileName"].Value.ToString().ToUpper())
+                    if (Path.GetFileName(strFilePath).ToUpper() == row.Cells["FileName"].Value.ToString().ToUpper())
                     {
                         row.Selected = true;
                         break;
@@ -594,19 +594,19 @@ namespace ZalleVo
         {
             if ((e.ColumnIndex >= 0) && (e.RowIndex >= 0) && ((e.PaintParts & DataGridViewPaintParts.Background) == DataGridViewPaintParts.Background))
             {
-                Color color;
-                Color color2;
+                Color colorStart;
+                Color colorEnd;
                 if (((e.PaintParts & DataGridViewPaintParts.SelectionBackground) == DataGridViewPaintParts.SelectionBackground) && ((e.State & DataGridViewElementStates.Selected) == DataGridViewElementStates.Selected))
                 {
-                    color = e.CellStyle.SelectionBackColor;
-                    color2 = Color.Black;
+                    colorStart = e.CellStyle.SelectionBackColor;
+                    colorEnd = Color.Black;
                 }
                 else
                 {
-                    color = e.CellStyle.BackColor;
-                    color2 = Color.LemonChiffon;
+                    colorStart = e.CellStyle.BackColor;
+                    colorEnd = Color.LemonChiffon;
                 }
-                using (LinearGradientBrush brush = new LinearGradientBrush(e.CellBounds, color, color2, LinearGradientMode.Horizontal))
+                using (LinearGradientBrush brush = new LinearGradientBrush(e.CellBounds, colorStart, colorEnd, LinearGradientMode.Horizontal))
                 {
                     e.Graphics.FillRectangle(brush, e.CellBounds);
                 }
@@ -680,12 +680,12 @@ namespace ZalleVo
         /// </summary>
         private string strGetRecentHTFolderPath()
         {
-            string str = "";
+            string strPath = "";
             if (this.dataGridObjectView.Rows.Count != 0)
             {
-                str = this.dataGridObjectView["DstHTPath", this.dataGridObjectView.Rows.Count - 1].Value.ToString();
+                strPath = this.dataGridObjectView["DstHTPath", this.dataGridObjectView.Rows.Count - 1].Value.ToString();
             }
-            return str;
+            return strPath;
         }
 
         private void dataGridObjectView_DragDrop(object sender, DragEventArgs e)
@@ -702,26 +702,26 @@ namespace ZalleVo
         /// </summary>
         private void insertModules(string[] files)
         {
-            foreach (string str in files)
+            foreach (string strFilePath in files)
             {
                 try
                 {
                     string strReadOnly = "";
-                    if (this.GetAttributeReadonly(str))
+                    if (this.GetAttributeReadonly(strFilePath))
                     {
                         strReadOnly = "r";
                     }
                     string strKind = "";
-                    if (Path.GetExtension(str).ToLower() == ".cab")
+                    if (Path.GetExtension(strFilePath).ToLower() == ".cab")
                     {
                         strKind = "CAB";
                     }
                     string strHTFolderDefault = this.strGetRecentHTFolderPath();
-                    if (Path.GetDirectoryName(str).ToUpper() == this.m_strObjectFolder.ToUpper())
+                    if (Path.GetDirectoryName(strFilePath).ToUpper() == this.m_strObjectFolder.ToUpper())
                     {
-                        if (!this.IsIncludedList(Path.GetFileName(str)))
+                        if (!this.IsIncludedList(Path.GetFileName(strFilePath)))
                         {
-                            this.AddObjectList(Path.GetFileName(str), "no", Path.GetFileName(str), strReadOnly, "", "versionup", strKind, strHTFolderDefault, "no", "no", "", "no", "no", "");
+                            this.AddObjectList(Path.GetFileName(strFilePath), "no", Path.GetFileName(strFilePath), strReadOnly, "", "versionup", strKind, strHTFolderDefault, "no", "no", "", "no", "no", "");
                         }
                     }
                     else
@@ -730,19 +730,19 @@ namespace ZalleVo
                         // hidden behind the window the files were dragged from.
                         base.TopMost = true;
                         base.TopMost = false;
-                        string s = string.Format(ZalleVo.Properties.Resources.FileCopyDetail, str, this.m_strObjectFolder);
-                        if (MessageBox.Show(this, s + "\r\n" + ZalleVo.Properties.Resources.Overwrite, ZalleVo.Properties.Resources.FileCopy, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.OK)
+                        string strMessage = string.Format(ZalleVo.Properties.Resources.FileCopyDetail, strFilePath, this.m_strObjectFolder);
+                        if (MessageBox.Show(this, strMessage + "\r\n" + ZalleVo.Properties.Resources.Overwrite, ZalleVo.Properties.Resources.FileCopy, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.OK)
                         {
-                            string destFileName = Path.Combine(this.m_strObjectFolder, Path.GetFileName(str));
+                            string destFileName = Path.Combine(this.m_strObjectFolder, Path.GetFileName(strFilePath));
                             // The read-only bit on an existing target is cleared first because
                             // File.Copy cannot overwrite a read-only file. The source's read-only
                             // state is then applied to the copy.
                             this.ChangeAttribute(destFileName, false);
-                            File.Copy(str, destFileName, true);
+                            File.Copy(strFilePath, destFileName, true);
                             this.ChangeAttribute(destFileName, strReadOnly != "");
-                            if (!this.IsIncludedList(Path.GetFileName(str)))
+                            if (!this.IsIncludedList(Path.GetFileName(strFilePath)))
                             {
-                                this.AddObjectList(Path.GetFileName(str), "no", Path.GetFileName(str), strReadOnly, "", "versionup", strKind, strHTFolderDefault, "no", "no", "", "no", "no", "");
+                                this.AddObjectList(Path.GetFileName(strFilePath), "no", Path.GetFileName(strFilePath), strReadOnly, "", "versionup", strKind, strHTFolderDefault, "no", "no", "", "no", "no", "");
                             }
                         }
                     }
@@ -763,9 +763,9 @@ namespace ZalleVo
             if (e.Data.GetDataPresent(DataFormats.FileDrop))
             {
                 string[] data = (string[])e.Data.GetData(DataFormats.FileDrop);
-                foreach (string str in data)
+                foreach (string strFilePath in data)
                 {
-                    if (!File.Exists(str))
+                    if (!File.Exists(strFilePath))
                     {
                         return;
                     }
